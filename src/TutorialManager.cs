@@ -98,6 +98,7 @@ public class TutorialManager : MonoBehaviour
 			// Stops a second entry from restarting the hints.
 			isTriggerStarted = true;
 			reachedTargetPlace = true;
+			basicTuts.ForEach(tut => tut.SetActive(false));
 			Next2Controlls();
 			arrow.SetActive (false);
 		}

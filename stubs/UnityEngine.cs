@@ -44,7 +44,7 @@ public class GameObject(string name)
 	public void SendMessage(string method, params object[] args)
 	{
 		foreach (var component in components)
-			component.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(component, args);
+			component.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(component, args);
 	}
 }
 
